@@ -1,0 +1,9 @@
+// A plain stand-in for the ads plugin's AdFailedToLoadEventArgs, not the plugin: nothing reads its members.
+using System;
+
+namespace GoogleMobileAds.Api
+{
+    public class AdFailedToLoadEventArgs : EventArgs
+    {
+    }
+}
