@@ -129,10 +129,9 @@ public class StartBetMode : MonoBehaviour
             {
                 Data.text = "No puedes apostar " + NumberFinal.ToString() + "pts porqué no eres un usuario VIP y, por lo tanto, no puedes apostar más de 10000pts.\n";
             }
-            // Cleared before Test2 runs, so when the balance covers the bet, Test2 keeps false and
-            // Test3 shows the refusal panel; the over-cap text is replaced by Test2's text.
+            // Refused whatever the balance: Test3 shows the refusal panel with the over-cap text kept.
             canAfford = false;
-            Test2();
+            Test3();
 
         }
         if (PlayerPrefs.GetInt("VIP") == 1)
