@@ -55,12 +55,13 @@ public class PlayerPhisics : MonoBehaviour
             PlayerPrefs.SetInt("Dir", 0);
         }
 
-        // The jump force and the StatJumped count are applied on every frame while onGround stays
-        // true, until OnTriggerExit clears it.
+        // The jump force and the StatJumped count are applied once per landing: onGround is cleared
+        // here, so staying in the trigger for more frames neither jumps nor counts again.
         if (onGround)
         {
             rb.AddForce(transform.up * thrust);
             PlayerPrefs.SetInt("StatJumped", PlayerPrefs.GetInt("StatJumped") + 1);
+            onGround = false;
         }
 
         Debug.Log("TEST: " + onGround);

@@ -158,7 +158,15 @@ public class StartBetMode : MonoBehaviour
         else
         {
         // A character that is not a digit leaves the value unchanged and is skipped, so "1a2"
-        // reads as 12. Long inputs overflow int without any error.
+        // reads as 12. A digit that would take the bet past int.MaxValue holds it there, over the
+        // cap and past any real balance, instead of wrapping it to a wrong, even negative, bet.
+        if (inputSystem.text[Character] >= '0' && inputSystem.text[Character] <= '9' && NumberFinal * 10L + inputSystem.text[Character] - '0' > int.MaxValue)
+        {
+            NumberFinal = int.MaxValue;
+            Character++;
+            Convert();
+            return;
+        }
         if (inputSystem.text[Character] == '0')
         {
             NumberFinal = NumberFinal * 10;

@@ -38,11 +38,16 @@ public class BetTests : EngineTest
     }
 
     [Fact]
-    public void Bet_SkipsOtherCharactersAndNamesTheShortfall()
+    public void Bet_SkipsOtherCharactersHoldsLongBetsAndNamesTheShortfall()
     {
         StartBetMode bet = Bet(5);
         Type(bet, "1a2");
         Assert.Equal("You can't afford this bet because you need 7pts more.\n", bet.Data.text);
+        Assert.Equal("S2 Kind2", Program.Shown(bet));
+        Assert.Equal(0, PlayerPrefs.GetInt("BetModeQ"));
+
+        Type(bet, "3000000000");
+        Assert.StartsWith("You can't bet ", bet.Data.text);
         Assert.Equal("S2 Kind2", Program.Shown(bet));
         Assert.Equal(0, PlayerPrefs.GetInt("BetModeQ"));
 

@@ -81,7 +81,7 @@ public class FallTests : EngineTest
 
         Collider ground = Touching("Ground");
         player.gameObject.SendMessage("OnTriggerEnter", ground);
-        Engine.Frame(0.1f);
+        Program.Play(2, 0.1f);
         player.gameObject.SendMessage("OnTriggerExit", ground);
         Engine.Frame(0.1f);
         Assert.Equal(1, PlayerPrefs.GetInt("StatJumped"));
