@@ -36,7 +36,7 @@ public class StartBetMode : MonoBehaviour
        
         Money.text = PlayerPrefs.GetInt("Money") + "pts";
     }
-    void Test3()
+    void ShowPanel()
     {
         if (canAfford == true)
         {
@@ -52,7 +52,7 @@ public class StartBetMode : MonoBehaviour
         S2.SetActive(true);
 
     }
-    void Test2()
+    void CheckBalance()
     {
         if (PlayerPrefs.GetInt("Money") >= NumberFinal)
         {
@@ -99,7 +99,7 @@ public class StartBetMode : MonoBehaviour
 
 
         // Runs on both branches, so the panel is always swapped to S2 once a bet has been checked.
-        Test3();
+        ShowPanel();
         
     }
 
@@ -108,11 +108,11 @@ public class StartBetMode : MonoBehaviour
     /// allowed. Any VIP value other than 0 or 1 matches none of the branches and leaves the panel
     /// unchanged.
     /// </summary>
-    void Test ()
+    void CheckCap ()
     {
         if (PlayerPrefs.GetInt("VIP") == 0 && NumberFinal <= 10000)
         {
-            Test2();
+            CheckBalance();
         }
         if (PlayerPrefs.GetInt("VIP") == 0 && NumberFinal >= 10001)
         {
@@ -129,14 +129,14 @@ public class StartBetMode : MonoBehaviour
             {
                 Data.text = "No puedes apostar " + NumberFinal.ToString() + "pts porqué no eres un usuario VIP y, por lo tanto, no puedes apostar más de 10000pts.\n";
             }
-            // Refused whatever the balance: Test3 shows the refusal panel with the over-cap text kept.
+            // Refused whatever the balance: ShowPanel shows the refusal panel with the over-cap text kept.
             canAfford = false;
-            Test3();
+            ShowPanel();
 
         }
         if (PlayerPrefs.GetInt("VIP") == 1)
         {
-            Test2();
+            CheckBalance();
         }
     }
    /// <summary>
@@ -151,7 +151,7 @@ public class StartBetMode : MonoBehaviour
         if (inputSystem.text.Length <= Character)
         {
             canAfford = true;
-            Test();
+            CheckCap();
            
 
         }
