@@ -7,8 +7,8 @@ using UnityEngine;
 /// </summary>
 public class LapseGenerator : MonoBehaviour
 {
-    private int Number;
-    private int Randoms;
+    private int SpawnY;
+    private int Piece;
     public GameObject s1;
     public GameObject s2;
     public GameObject s3;
@@ -41,167 +41,167 @@ public class LapseGenerator : MonoBehaviour
 
     private void Start()
     {
-        Number = -5;
-        StartCoroutine(Started());
+        SpawnY = -5;
+        StartCoroutine(Spawn());
     }
 
-    IEnumerator Started ()
+    IEnumerator Spawn ()
     {
         // The upper bound of Range is exclusive, so this gives 1 to 29, one value for each piece
         // field.
-        Randoms = UnityEngine.Random.Range(1,30);
-        if (Randoms == 1)
+        Piece = UnityEngine.Random.Range(1,30);
+        if (Piece == 1)
         {
             // Moves the prefab or source object itself before cloning it, so the copy is created
             // at that position and the source keeps the last spawn position.
-            s1.transform.position = new Vector3(0, Number, 0);
+            s1.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s1);
         }
-        if (Randoms == 2)
+        if (Piece == 2)
         {
-            s2.transform.position = new Vector3(0, Number, 0);
+            s2.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s2);
         }
-        if (Randoms == 3)
+        if (Piece == 3)
         {
-            s3.transform.position = new Vector3(0, Number, 0);
+            s3.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s3);
         }
-        if (Randoms == 4)
+        if (Piece == 4)
         {
-            s4.transform.position = new Vector3(0, Number, 0);
+            s4.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s4);
         }
-        if (Randoms == 5)
+        if (Piece == 5)
         {
-            s5.transform.position = new Vector3(0, Number, 0);
+            s5.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s5);
         }
-        if (Randoms == 6)
+        if (Piece == 6)
         {
-            s6.transform.position = new Vector3(0, Number, 0);
+            s6.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s6);
         }
-        if (Randoms == 7)
+        if (Piece == 7)
         {
-            s7.transform.position = new Vector3(0, Number, 0);
+            s7.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s7);
         }
-        if (Randoms == 8)
+        if (Piece == 8)
         {
-            s8.transform.position = new Vector3(0, Number, 0);
+            s8.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s8);
         }
-        if (Randoms == 9)
+        if (Piece == 9)
         {
-            s9.transform.position = new Vector3(0, Number, 0);
+            s9.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s9);
         }
-        if (Randoms == 10)
+        if (Piece == 10)
         {
-            s10.transform.position = new Vector3(0, Number, 0);
+            s10.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s10);
         }
-        if (Randoms == 11)
+        if (Piece == 11)
         {
-            s11.transform.position = new Vector3(0, Number, 0);
+            s11.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s11);
         }
-        if (Randoms == 12)
+        if (Piece == 12)
         {
-            s12.transform.position = new Vector3(0, Number, 0);
+            s12.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s12);
         }
-        if (Randoms == 13)
+        if (Piece == 13)
         {
-            s13.transform.position = new Vector3(0, Number, 0);
+            s13.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s13);
         }
-        if (Randoms == 14)
+        if (Piece == 14)
         {
-            s14.transform.position = new Vector3(0, Number, 0);
+            s14.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s14);
         }
-        if (Randoms == 15)
+        if (Piece == 15)
         {
-            s15.transform.position = new Vector3(0, Number, 0);
+            s15.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s15);
         }
-        if (Randoms == 16)
+        if (Piece == 16)
         {
-            s16.transform.position = new Vector3(0, Number, 0);
+            s16.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s16);
         }
-        if (Randoms == 17)
+        if (Piece == 17)
         {
-            s17.transform.position = new Vector3(0, Number, 0);
+            s17.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s17);
         }
-        if (Randoms == 18)
+        if (Piece == 18)
         {
-            s18.transform.position = new Vector3(0, Number, 0);
+            s18.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s18);
         }
-        if (Randoms == 19)
+        if (Piece == 19)
         {
-            s19.transform.position = new Vector3(0, Number, 0);
+            s19.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s19);
         }
-        if (Randoms == 20)
+        if (Piece == 20)
         {
-            s20.transform.position = new Vector3(0, Number, 0);
+            s20.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s20);
         }
-        if (Randoms == 21)
+        if (Piece == 21)
         {
-            s21.transform.position = new Vector3(0, Number, 0);
+            s21.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s21);
         }
-        if (Randoms == 22)
+        if (Piece == 22)
         {
-            s22.transform.position = new Vector3(0, Number, 0);
+            s22.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s22);
         }
-        if (Randoms == 23)
+        if (Piece == 23)
         {
-            s23.transform.position = new Vector3(0, Number, 0);
+            s23.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s23);
         }
-        if (Randoms == 24)
+        if (Piece == 24)
         {
-            s24.transform.position = new Vector3(0, Number, 0);
+            s24.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s24);
         }
-        if (Randoms == 25)
+        if (Piece == 25)
         {
-            s25.transform.position = new Vector3(0, Number, 0);
+            s25.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s25);
         }
-        if (Randoms == 26)
+        if (Piece == 26)
         {
-            s26.transform.position = new Vector3(0, Number, 0);
+            s26.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s26);
         }
-        if (Randoms == 27)
+        if (Piece == 27)
         {
-            s27.transform.position = new Vector3(0, Number, 0);
+            s27.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s27);
         }
-        if (Randoms == 28)
+        if (Piece == 28)
         {
-            s28.transform.position = new Vector3(0, Number, 0);
+            s28.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s28);
         }
-        if (Randoms == 29)
+        if (Piece == 29)
         {
-            s29.transform.position = new Vector3(0, Number, 0);
+            s29.transform.position = new Vector3(0, SpawnY, 0);
             Instantiate(s29);
         }
 
         yield return new WaitForSeconds(0.2f);
         // The third piece spawns at y = -15. The coroutine never stops, so pieces keep piling up
         // for as long as the scene runs.
-        Number = Number - 5;
-        StartCoroutine(Started());
+        SpawnY = SpawnY - 5;
+        StartCoroutine(Spawn());
     }
 }

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class OfferGPUandCPU : MonoBehaviour
 {
     private int Next;
-    private int Randomer;
+    private int Offer;
     public GameObject o1;
     public GameObject o2;
     public GameObject o3;
@@ -48,7 +48,7 @@ public class OfferGPUandCPU : MonoBehaviour
 
         } else
         {
-            Randomer = PlayerPrefs.GetInt("LastRandomOffer");
+            Offer = PlayerPrefs.GetInt("LastRandomOffer");
             Select();
         }
     }
@@ -58,17 +58,17 @@ public class OfferGPUandCPU : MonoBehaviour
         {
             // The upper bound of Range is exclusive: VIP players draw from 1 to 10, everyone else
             // from 1 to 4.
-            Randomer = UnityEngine.Random.Range(1, 11);
+            Offer = UnityEngine.Random.Range(1, 11);
 
         } else
         {
-            Randomer = UnityEngine.Random.Range(1, 5);
+            Offer = UnityEngine.Random.Range(1, 5);
 
         }
         
         // Draws again until the pick differs from the last offer. A non-VIP whose stored offer is
         // above 4 always gets a different pick at once.
-        if (Randomer != PlayerPrefs.GetInt("LastRandomOffer"))
+        if (Offer != PlayerPrefs.GetInt("LastRandomOffer"))
         {
             // Resets the counter and hides all offers before showing the new one, so only one
             // offer stays active.
@@ -96,53 +96,53 @@ public class OfferGPUandCPU : MonoBehaviour
     /// </summary>
     void Select ()
     {
-        PlayerPrefs.SetInt("LastRandomOffer", Randomer);
-        if (Randomer == 1)
+        PlayerPrefs.SetInt("LastRandomOffer", Offer);
+        if (Offer == 1)
         {
             o1.SetActive(true);
 
         }
-        if (Randomer == 2)
+        if (Offer == 2)
         {
             o2.SetActive(true);
 
         }
-        if (Randomer == 3)
+        if (Offer == 3)
         {
             o3.SetActive(true);
 
         }
-        if (Randomer == 4)
+        if (Offer == 4)
         {
             o4.SetActive(true);
 
         }
-        if (Randomer == 5)
+        if (Offer == 5)
         {
             o5.SetActive(true);
 
         }
-        if (Randomer == 6)
+        if (Offer == 6)
         {
             o6.SetActive(true);
 
         }
-        if (Randomer == 7)
+        if (Offer == 7)
         {
             o7.SetActive(true);
 
         }
-        if (Randomer == 8)
+        if (Offer == 8)
         {
             o8.SetActive(true);
 
         }
-        if (Randomer == 9)
+        if (Offer == 9)
         {
             o9.SetActive(true);
 
         }
-        if (Randomer == 10)
+        if (Offer == 10)
         {
             o10.SetActive(true);
 
