@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 11: the bet mode.
+/// The bet mode.
 /// </summary>
 public class BetTests : EngineTest
 {
@@ -22,7 +22,7 @@ public class BetTests : EngineTest
     }
 
     [Fact]
-    public void Job11_BetMode()
+    public void BetMode()
     {
         StartBetMode bet = Bet(500);
         Assert.Equal("500pts", bet.Money.text);

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 7 to 10: starting a run, the fall, death and revive, and the way back to the menu.
+/// Starting a run, the fall, death and revive, and the way back to the menu.
 /// </summary>
 public class FallTests : EngineTest
 {
@@ -15,7 +15,7 @@ public class FallTests : EngineTest
     }
 
     [Fact]
-    public void Job7_StartARun()
+    public void StartARun()
     {
         Program.Add<ConditionalScene>(new GameObject("PlayButton")).GoTo();
         Assert.Equal("InfiniteFall", Application.loadedLevelName);
@@ -31,7 +31,7 @@ public class FallTests : EngineTest
     }
 
     [Fact]
-    public void Job8_PlayTheFall()
+    public void PlayTheFall()
     {
         PlayerPrefs.SetString("ParticleEQ", "C1");
         PlayerPhisics player = Program.Player();
@@ -105,7 +105,7 @@ public class FallTests : EngineTest
     }
 
     [Fact]
-    public void Job9_DeathAndRevive()
+    public void DeathAndRevive()
     {
         PlayerPrefs.SetString("Language", "ENGLISH");
         PlayerPrefs.SetInt("GamePointsBase", 5);
@@ -162,7 +162,7 @@ public class FallTests : EngineTest
     }
 
     [Fact]
-    public void Job10_BackToTheMenu()
+    public void BackToTheMenu()
     {
         PlayerPrefs.SetInt("Money", 40);
         PlayerPrefs.SetInt("GamePointsBase", 7);

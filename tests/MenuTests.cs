@@ -3,12 +3,12 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 to 5: first start, language, daily reward, VIP and offers, on the menu scene.
+/// First start, language, daily reward, VIP and offers, on the menu scene.
 /// </summary>
 public class MenuTests : EngineTest
 {
     [Fact]
-    public void Job1_FirstStart()
+    public void FirstStart()
     {
         Program.Add<OnceData>(new GameObject("Menu"));
         Engine.Frame(0.1f);
@@ -39,7 +39,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job2_Language()
+    public void Language()
     {
         LanguageTranslator label = Program.Add<LanguageTranslator>(new GameObject("PlayLabel"), translator =>
         {
@@ -57,7 +57,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job3_DailyReward()
+    public void DailyReward()
     {
         GameObject menu = new GameObject("Menu");
         Program.Add<VIPAllower>(menu);
@@ -87,7 +87,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job4_Vip()
+    public void Vip()
     {
         Program.Add<VIPAllower>(new GameObject("Allower"), allower => allower.VIP = true);
         VIPAdGenerator first = Program.Add<VIPAdGenerator>(new GameObject("Ad"));
@@ -104,7 +104,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job5_Offers()
+    public void Offers()
     {
         PlayerPrefs.SetString("Language", "ENGLISH");
         PlayerPrefs.SetInt("LastRandomOffer", 3);

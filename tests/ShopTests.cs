@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 6: the shop of skins and particle effects.
+/// The shop of skins and particle effects.
 /// </summary>
 public class ShopTests : EngineTest
 {
@@ -17,7 +17,7 @@ public class ShopTests : EngineTest
     }
 
     [Fact]
-    public void Job6_Shop()
+    public void Shop()
     {
         PlayerPrefs.SetString("Language", "CATALAN");
         PlayerPrefs.SetInt("Money", 100);
